@@ -1,0 +1,52 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+[System.Serializable]
+
+public class Sort : MonoBehaviour
+{
+
+    public GameObject graph;
+
+    public List<GameObject> graphedList;
+
+    public Sort() {
+        graphedList = new List<GameObject>();
+    }
+
+    public virtual void SortList(List<Item_Review> x)
+    {
+
+        // Scans each day value and gathers that day's ratings, so the work grows as days times
+        // reviews.
+        for (int i = 0; i <= 365; i++)
+        {
+            List<int> placement = new List<int>();
+            foreach (Item_Review item in x)
+            {
+                if (item.date == i)
+                {
+                    placement.Add(item.rating);
+                }
+            }
+            int sum = 0;
+            float avg = default(float);
+            foreach (int num in placement)
+            {
+                sum = sum + num;
+            }
+            
+            // Only days with two or more reviews get a marker; single-review and empty days are
+            // skipped.
+            if (placement.Count - 1 > 0)
+            {
+                avg = sum / placement.Count - 1;
+                GameObject dot;
+                // Each marker sits at x = day and y = avg, with the graph prefab's rotation. It is
+                // kept in graphedList.
+                dot = (GameObject)Object.Instantiate(graph, new Vector3((float)i, avg, (float)0), graph.transform.rotation);
+                graphedList.Add(dot);
+            }
+        }
+    }
+}
