@@ -40,7 +40,7 @@ public class Sort : MonoBehaviour
             // skipped.
             if (placement.Count - 1 > 0)
             {
-                avg = sum / placement.Count - 1;
+                avg = (float)sum / placement.Count;
                 GameObject dot;
                 // Each marker sits at x = day and y = avg, with the graph prefab's rotation. It is
                 // kept in graphedList.

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -41,5 +42,24 @@ public class GenerationTests
         Assert.True(generation.done);
         Assert.Empty(generation.itemsList);
         Assert.Empty(sort.graphedList);
+    }
+}
+
+public class SortTests
+{
+    private static Item_Review Review(int date, int rating)
+    {
+        return new Item_Review { date = date, rating = rating };
+    }
+
+    [Fact]
+    public void PlacesAMarkerAtTheMeanOfEachDayWithTwoOrMoreReviews()
+    {
+        Sort sort = new GameObject().AddComponent<Sort>();
+        sort.graph = new GameObject();
+        sort.SortList(new List<Item_Review> { Review(200, 0), Review(40, 4), Review(7, 3), Review(40, 1), Review(200, 2), Review(200, 2) });
+        Assert.Equal(2, sort.graphedList.Count);
+        Assert.Equal(new Vector3(40, 2.5f, 0), sort.graphedList[0].transform.position);
+        Assert.Equal(new Vector3(200, 4f / 3, 0), sort.graphedList[1].transform.position);
     }
 }
