@@ -44,7 +44,7 @@ public class Sort : MonoBehaviour
                 GameObject dot;
                 // Each marker sits at x = day and y = avg, with the graph prefab's rotation. It is
                 // kept in graphedList.
-                dot = (GameObject)Object.Instantiate(graph, new Vector3((float)i, avg, (float)0), graph.transform.rotation);
+                dot = Object.Instantiate(graph, new Vector3(i, avg, 0), graph.transform.rotation);
                 graphedList.Add(dot);
             }
         }
