@@ -30,7 +30,6 @@ public class Sort : MonoBehaviour
                 }
             }
             int sum = 0;
-            float avg = default(float);
             foreach (int num in placement)
             {
                 sum = sum + num;
@@ -40,11 +39,10 @@ public class Sort : MonoBehaviour
             // skipped.
             if (placement.Count - 1 > 0)
             {
-                avg = (float)sum / placement.Count;
-                GameObject dot;
+                float avg = (float)sum / placement.Count;
                 // Each marker sits at x = day and y = avg, with the graph prefab's rotation. It is
                 // kept in graphedList.
-                dot = Object.Instantiate(graph, new Vector3(i, avg, 0), graph.transform.rotation);
+                GameObject dot = Object.Instantiate(graph, new Vector3(i, avg, 0), graph.transform.rotation);
                 graphedList.Add(dot);
             }
         }
