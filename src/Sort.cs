@@ -14,7 +14,7 @@ public class Sort : MonoBehaviour
         graphedList = new List<GameObject>();
     }
 
-    public virtual void SortList(List<Item_Review> x)
+    public virtual void SortList(List<Item_Review> reviews)
     {
 
         // Scans each day value and gathers that day's ratings, so the work grows as days times
@@ -22,7 +22,7 @@ public class Sort : MonoBehaviour
         for (int i = 0; i <= 365; i++)
         {
             List<int> placement = new List<int>();
-            foreach (Item_Review item in x)
+            foreach (Item_Review item in reviews)
             {
                 if (item.date == i)
                 {
